@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Object;
-using PELDEBEX.ServerCluster.Sync;
 using PELDEBEX.ServerCluster.Sync.Offline;
 
 namespace PELDEBEX.ServerCluster.Sync.Example
