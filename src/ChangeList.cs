@@ -23,9 +23,12 @@ namespace PELDEBEX.ServerCluster.Sync
             {
                 return true;
             }
+            if (obj == null)
+            {
+                return false;
+            }
             // Compares against the exact closed generic type, so a subclass instance is never
-            // equal to this one even with the same sets. A null argument throws here rather than
-            // returning false.
+            // equal to this one even with the same sets.
             if (obj.GetType() != typeof(ChangeList<THeaderSrc, THeaderDest, THeaderPair>))
             {
                 return false;

@@ -66,6 +66,12 @@ namespace PELDEBEX.ServerCluster.Sync.Tests
         }
 
         [Fact]
+        public void NullListIsNotEqual()
+        {
+            Assert.False(NewList<ChangeList<string, string, int>>(false).IsEqual(null));
+        }
+
+        [Fact]
         public void SubclassInstanceIsNeverEqual()
         {
             Assert.False(NewList<ChangeList<string, string, int>>(false).IsEqual(NewList<DerivedChangeList>(false)));
