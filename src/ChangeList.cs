@@ -33,36 +33,35 @@ namespace PELDEBEX.ServerCluster.Sync
             {
                 return false;
             }
-            var other = (ChangeList<THeaderSrc, THeaderDest, THeaderPair>)obj;
 
             // Each set is compared as a whole through IsSetEqual, which ignores order, so the
             // element types need consistent equality and hashing.
-            if (!EquatableUtils.IsSetEqual(this.AddToSrcList, other.AddToSrcList))
+            if (!EquatableUtils.IsSetEqual(this.AddToSrcList, obj.AddToSrcList))
             {
                 return false;
             }
 
-            if (!EquatableUtils.IsSetEqual(this.UpdateToSrcList, other.UpdateToSrcList))
+            if (!EquatableUtils.IsSetEqual(this.UpdateToSrcList, obj.UpdateToSrcList))
             {
                 return false;
             }
 
-            if (!EquatableUtils.IsSetEqual(this.DeleteFromSrcList, other.DeleteFromSrcList))
+            if (!EquatableUtils.IsSetEqual(this.DeleteFromSrcList, obj.DeleteFromSrcList))
             {
                 return false;
             }
 
-            if (!EquatableUtils.IsSetEqual(this.AddToDestList, other.AddToDestList))
+            if (!EquatableUtils.IsSetEqual(this.AddToDestList, obj.AddToDestList))
             {
                 return false;
             }
 
-            if (!EquatableUtils.IsSetEqual(this.UpdateToDestList, other.UpdateToDestList))
+            if (!EquatableUtils.IsSetEqual(this.UpdateToDestList, obj.UpdateToDestList))
             {
                 return false;
             }
 
-            if (!EquatableUtils.IsSetEqual(this.DeleteFromDestList, other.DeleteFromDestList))
+            if (!EquatableUtils.IsSetEqual(this.DeleteFromDestList, obj.DeleteFromDestList))
             {
                 return false;
             }
